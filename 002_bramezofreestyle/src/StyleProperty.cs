@@ -31,8 +31,7 @@ namespace bramezo.freestyle
 		}
 
 		/// <summary>
-		/// Hashtable keys are case-sensitive, so "padding-Top" and "padding-Bottom" match only
-		/// those exact spellings. Adding a key twice throws ArgumentException.
+		/// Adding a key twice throws ArgumentException.
 		/// </summary>
 		private StyleProperty()
 		{
@@ -55,10 +54,10 @@ namespace bramezo.freestyle
 			comment.Add("letter-spacing",new stylePropertyInfo ("设置对象中的文字之间的间隔","inherit,normal,6px,0.5pt"));
 			comment.Add("word-spacing",new stylePropertyInfo ("设置对象中的单词之间插入的空隔","inherit,normal,6px,0.5pt,1em"));
 			comment.Add("text-indent",new stylePropertyInfo ("设置对象中的文本的缩进默认值为","2em,30px,30pt"));
-			comment.Add("text-overflow",new stylePropertyInfo ("设置是否使用一个省略标记(...)标示对象内文本的溢出","clip,llipsis"));
+			comment.Add("text-overflow",new stylePropertyInfo ("设置是否使用一个省略标记(...)标示对象内文本的溢出","clip,ellipsis"));
 			comment.Add("vertical-align",new stylePropertyInfo ("设置对象内容的垂直对其方式","baseline,sub,super,top,text-top,middle,bottom,text-bottom"));
 			comment.Add("text-align",new stylePropertyInfo ("设置对象中文本的对齐方式","left,right,center,justify"));
-			comment.Add("layout-flow",new stylePropertyInfo ("设置对象内文本的流动和方向","horizontal,ertical-ideographic"));
+			comment.Add("layout-flow",new stylePropertyInfo ("设置对象内文本的流动和方向","horizontal,vertical-ideographic"));
 			comment.Add("writing-mode",new stylePropertyInfo ("设置对象的内容块固有的书写方向","lr-tb,tb-rl"));
 			comment.Add("direction",new stylePropertyInfo ("用于设置文本流入的方向","ltr,rtl,inherit"));
 			comment.Add("unicode-bidi",new stylePropertyInfo ("用于同一个页面里存在从不同方向读进的文本显示与 direction 属性一起使用","normal,bidi-override,embed "));
@@ -137,13 +136,13 @@ namespace bramezo.freestyle
 			comment.Add("border-left-style",new stylePropertyInfo ("设置对象左边框的样式", BORDER));
 			comment.Add("border-left-width",new stylePropertyInfo("设置对象左边框的宽度","medium,thin,thick,10px,10pt,1cm,1em,10%"));
 			comment.Add("padding",new stylePropertyInfo ("设置对象四边的内补丁","1px 1px 1px 1px,1px 1px 1px,1px 1px"));
-			comment.Add("padding-Top",new stylePropertyInfo ("设置对象上边的内补丁","1px,1.5%"));
+			comment.Add("padding-top",new stylePropertyInfo ("设置对象上边的内补丁","1px,1.5%"));
 			comment.Add("padding-right",new stylePropertyInfo ("设置对象右边的内补丁","1px,1.5%"));
-			comment.Add("padding-Bottom",new stylePropertyInfo ("设置对象底部的内补丁","1px,1.5%"));
+			comment.Add("padding-bottom",new stylePropertyInfo ("设置对象底部的内补丁","1px,1.5%"));
 			comment.Add("padding-left",new stylePropertyInfo ("设置对象左边的内补丁","1px,1.5%"));
 			comment.Add("list-style",new stylePropertyInfo ("设置列表项目相关样式","url(\"pic.gif\") inside circle,outside upper-roman,square"));
 			comment.Add("list-style-image",new stylePropertyInfo ("设置作为对象的列表项标记的图像","none,url(\"pic.gif\")"));
-			comment.Add("list-style-position",new stylePropertyInfo ("设置作为对象的列表项标记如何根据文本排列","outside,insid "));
+			comment.Add("list-style-position",new stylePropertyInfo ("设置作为对象的列表项标记如何根据文本排列","outside,inside"));
 			comment.Add("list-style-type",new stylePropertyInfo ("设置对象的列表项所使用的预设标记","disc,circle,square,decimal,lower-roman,upper-roman,lower-alpha,upper-alpha,none,armenian,cjk-ideographic,georgian,lower-greek,hebrew,hiragana,hiragana-iroha,katakana,katakana-iroha,lower-latin,upper-latin"));
 			comment.Add("marker-offset",new stylePropertyInfo ("设置标记容器和主容器之间水平补白即两个容器靠近的一边的间距","auto,1px"));
 			comment.Add("border-collapse",new stylePropertyInfo ("设置表格的行和单元格的边是合并在一起还是按照标准的HTML样式分开","separate,collapse"));
@@ -168,10 +167,10 @@ namespace bramezo.freestyle
 			comment.Add("orphans",new stylePropertyInfo ("设置对象内容内一定要留在一页范围底端以内的行的最少数量","1,2,3,4"));
 			comment.Add("size",new stylePropertyInfo ("对应的脚本特性为size","auto,portrait,landscape,8.5in 11in,10px"));
 			comment.Add("widows",new stylePropertyInfo ("指定一定要留在页面顶部的行数","1,2,3,4"));
-			comment.Add("cursor",new stylePropertyInfo ("设置在对象上移动的鼠标指针采用的光标形状","auto,all-scroll,col-resize| crosshair,default,hand,move,help,no-drop,not-allowed,pointer,progress,row-resize,text,vertical-text,wait,*-resize,url(\"pic.gif\")"));
+			comment.Add("cursor",new stylePropertyInfo ("设置在对象上移动的鼠标指针采用的光标形状","auto,all-scroll,col-resize,crosshair,default,hand,move,help,no-drop,not-allowed,pointer,progress,row-resize,text,vertical-text,wait,*-resize,url(\"pic.gif\")"));
 			comment.Add("behavior",new stylePropertyInfo ("设置对象的DHTML行为多个行为之间用空格隔开","url ( url ),url ( #objID ),url ( #default#behaviorName )"));
 			comment.Add("filter",new stylePropertyInfo ("设置对象所应用的滤镜或滤镜集合","blur(strength=50) flipv(),invert(),alpha(opacity=50),redirect,light()"));
-			comment.Add("zoom",new stylePropertyInfo ("设置对象的缩放比例","normal,0.2,0.5,0.75.1.5"));			
+			comment.Add("zoom",new stylePropertyInfo ("设置对象的缩放比例","normal,0.2,0.5,0.75,1.5"));			
 
 		}
 	}
