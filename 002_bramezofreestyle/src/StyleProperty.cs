@@ -214,10 +214,7 @@ namespace bramezo.freestyle
 	///	输出格式类
 	/// </summary>
 	public class OutPut {
-		/// <summary>
-		/// The markup is built in a local StringBuilder that is neither returned nor stored.
-		/// </summary>
-		public static void normal( StyleRegular style){
+		public static string normal( StyleRegular style){
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append(style.head);
 			sb.Append("<br>");
@@ -225,18 +222,20 @@ namespace bramezo.freestyle
 			sb.Append(style.body);
 			sb.Append("]");
 			sb.Append("<hr>");
+			return sb.ToString();
 		}
 
-		public static void normal(AtRegular at){
+		public static string normal(AtRegular at){
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append("<hr color=red>");
 			sb.Append(at.ToString());
+			return sb.ToString();
 		}
 		
 		/// <summary>
 		/// The rule body is inserted unescaped into a style attribute.
 		/// </summary>
-		public static void ToHTML(StyleRegular style){
+		public static string ToHTML(StyleRegular style){
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.Append("<fieldset style=\"" + style.body +"\">");
 			sb.Append("<legend>");
@@ -247,6 +246,7 @@ namespace bramezo.freestyle
 			sb.Append("\r\n");
 			sb.Append("</fieldset>");
 			sb.Append("\r\n");
+			return sb.ToString();
 		}
 	}
 	/// <summary>

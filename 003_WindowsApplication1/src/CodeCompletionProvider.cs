@@ -62,7 +62,7 @@ namespace WindowsApplication1
         {
             
             // The arguments are ignored; every request gets the same shared list.
-            return CodeCompletionData.compList;
+            return CodeCompletionDataForPropertyValue.compList;
             
         }
 

@@ -9,7 +9,6 @@ using ICSharpCode.TextEditor.Actions;
 using SyntaxHighlighter;
 using bramezo.freestyle;
 using System.Text.RegularExpressions;
-using WindowsApplication1.net.bramezo;
 using ICSharpCode.TextEditor;
 using System.Diagnostics;
 using ICSharpCode.SharpDevelop.Dom;
@@ -496,7 +495,7 @@ namespace WindowsApplication1
 
             // Shift plus key code 221 is '}', which completes a block, so the whole preview is
             // rebuilt.
-            if (e.Shift && e.KeyValue == 221)//输入了 右大括弧
+            if (e.Shift && e.KeyCode == Keys.OemCloseBrackets)//输入了 右大括弧
             {
                 this.previewAll();
             }
@@ -542,7 +541,7 @@ namespace WindowsApplication1
                 }
             }
             #endregion enter
-            if (!inRegularBody && e.Shift && e.KeyValue == 219)//输入了 左大括弧，自动添加右大括弧
+            if (!inRegularBody && e.Shift && e.KeyCode == Keys.OemOpenBrackets)//输入了 左大括弧，自动添加右大括弧
             {
                 // Typing '{' (Shift plus key code 219) outside a block closes it right away. The
                 // caret stays before the inserted "\n}".

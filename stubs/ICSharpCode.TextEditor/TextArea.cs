@@ -1,7 +1,9 @@
 // Stand-in for ICSharpCode.TextEditor, which no registry here serves: the text area is a
 // RichTextBox that colours its words as the document's highlighting strategy does.
 using System;
+using System.Collections;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using ICSharpCode.TextEditor.Document;
 
@@ -31,6 +33,24 @@ namespace ICSharpCode.TextEditor
 
     public class TextArea : RichTextBox
     {
+        /// <summary>
+        /// Mono takes a font for a kerning one once a line with a tab measures differently as a
+        /// whole, and then counts each tab twice when it lays out a changed line; the table of such
+        /// fonts is replaced by one that stays empty.
+        /// </summary>
+        static TextArea()
+        {
+            var kerningFonts = typeof(Form).Assembly.GetType("System.Windows.Forms.Line")?.GetField("kerning_fonts", BindingFlags.NonPublic | BindingFlags.Static);
+            kerningFonts?.SetValue(null, new NoKerningFonts());
+        }
+
+        class NoKerningFonts : Hashtable
+        {
+            public override void Add(object key, object value)
+            {
+            }
+        }
+
         readonly DefaultDocument document;
         readonly ToolTip toolTip = new ToolTip();
         readonly Timer hoverTimer = new Timer { Interval = 500 };
