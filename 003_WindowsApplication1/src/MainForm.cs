@@ -24,11 +24,12 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// 当前活动的编辑窗口，没有时为 null
+        /// 当前活动的编辑窗口(文档区显示的那个标签页)，没有时为 null。
+        /// Mono 下 DockPanel.ActiveDocument 跟踪焦点会落后一步，所以取文档区的当前内容
         /// </summary>
         public static childForm_cssEditor GetActiveEditor()
         {
-            return GetInstance().dockPanel1.ActiveDocument as childForm_cssEditor;
+            return GetInstance().dockPanel1.ActiveDocumentPane?.ActiveContent as childForm_cssEditor;
         }
 
         public MainForm()

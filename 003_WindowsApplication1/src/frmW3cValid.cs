@@ -9,11 +9,15 @@ using WeifenLuo.WinFormsUI.Docking;
 namespace WindowsApplication1
 {
     /// <summary>
-    /// W3C验证：把代码交给 CSS 验证服务(地址是程序配置中的 w3cValidatorUrl)，列出错误和警告
+    /// W3C验证：把代码交给 CSS 验证服务，列出错误和警告
     /// </summary>
     public partial class frmW3cValid : DockContent
     {
         private static frmW3cValid instance;
+        /// <summary>
+        /// CSS 验证服务的地址，来自程序配置中的 w3cValidatorUrl
+        /// </summary>
+        public static string serviceUrl = ConfigurationManager.AppSettings["w3cValidatorUrl"];
 
         public static frmW3cValid GetInstance()
         {
@@ -42,8 +46,7 @@ namespace WindowsApplication1
                 using (WebClient client = new WebClient())
                 {
                     client.Encoding = Encoding.UTF8;
-                    xml.LoadXml(client.DownloadString(ConfigurationManager.AppSettings["w3cValidatorUrl"]
-                        + "?output=soap12&text=" + Uri.EscapeDataString(code)));
+                    xml.LoadXml(client.DownloadString(serviceUrl + "?output=soap12&text=" + Uri.EscapeDataString(code)));
                 }
             }
             catch (WebException e)
