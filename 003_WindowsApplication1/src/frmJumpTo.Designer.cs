@@ -37,6 +37,7 @@ namespace WindowsApplication1
             // 
             // label1
             // 
+            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 15);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(41, 12);
@@ -50,6 +51,7 @@ namespace WindowsApplication1
             // 
             // lblInfo
             // 
+            this.lblInfo.AutoSize = true;
             this.lblInfo.Location = new System.Drawing.Point(12, 42);
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(167, 12);

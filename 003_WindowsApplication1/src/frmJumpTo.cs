@@ -22,6 +22,8 @@ namespace WindowsApplication1
         public frmJumpTo()
         {
             InitializeComponent();
+            // 属于主窗口，显示在它前面
+            this.Owner = MainForm.GetInstance();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

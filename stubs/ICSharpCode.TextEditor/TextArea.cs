@@ -2,6 +2,7 @@
 // RichTextBox that colours its words as the document's highlighting strategy does.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,8 +55,16 @@ namespace ICSharpCode.TextEditor
         readonly DefaultDocument document;
         readonly ToolTip toolTip = new ToolTip();
         readonly Timer hoverTimer = new Timer { Interval = 500 };
+        /// <summary>Mono's own undo breaks lines on redo and throws after the text is set; edits are kept here.</summary>
+        readonly Stack<Edit> undoStack = new Stack<Edit>(), redoStack = new Stack<Edit>();
         Point mousePoint;
-        bool colouring;
+        bool colouring, restoring;
+
+        class Edit
+        {
+            public int Offset;
+            public string Removed, Inserted;
+        }
 
         public TextArea()
         {
@@ -104,9 +113,52 @@ namespace ICSharpCode.TextEditor
             {
                 suffix++;
             }
+            if (!restoring)
+            {
+                undoStack.Push(new Edit { Offset = prefix, Removed = old.Substring(prefix, old.Length - prefix - suffix), Inserted = text.Substring(prefix, text.Length - prefix - suffix) });
+                redoStack.Clear();
+            }
             document.Update(text);
             Colour(document.OffsetToPosition(prefix).Y, document.OffsetToPosition(text.Length - suffix).Y);
             base.OnTextChanged(e);
+            // Mono moves the caret before it tells of the new text.
+            Caret.OnPositionChanged();
+        }
+
+        /// <summary>Setting the whole text starts a new history and colours every line.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                undoStack.Clear();
+                redoStack.Clear();
+                Colour(0, document.TotalNumberOfLines - 1);
+            }
+        }
+
+        public new void Undo()
+        {
+            Restore(undoStack, redoStack);
+        }
+
+        public new void Redo()
+        {
+            Restore(redoStack, undoStack);
+        }
+
+        void Restore(Stack<Edit> from, Stack<Edit> to)
+        {
+            if (from.Count > 0)
+            {
+                Edit edit = from.Pop();
+                restoring = true;
+                Select(edit.Offset, edit.Inserted.Length);
+                SelectedText = edit.Removed;
+                restoring = false;
+                to.Push(new Edit { Offset = edit.Offset, Removed = edit.Inserted, Inserted = edit.Removed });
+            }
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -158,6 +210,18 @@ namespace ICSharpCode.TextEditor
             if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete)
             {
                 e.SuppressKeyPress = true;
+            }
+            if (e.Control && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
+            {
+                if (e.KeyCode == Keys.Z)
+                {
+                    Undo();
+                }
+                else
+                {
+                    Redo();
+                }
+                e.Handled = e.SuppressKeyPress = true;
             }
             base.OnKeyDown(e);
         }
@@ -253,9 +317,10 @@ namespace ICSharpCode.TextEditor
             textArea.Copy();
         }
 
+        /// <summary>Pastes the clipboard's text: Mono's RTF reading garbles Chinese characters.</summary>
         public void Paste(object sender, EventArgs e)
         {
-            textArea.Paste();
+            textArea.SelectedText = Clipboard.GetText();
         }
 
         public void SelectAll(object sender, EventArgs e)
