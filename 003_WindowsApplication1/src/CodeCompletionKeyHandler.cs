@@ -31,9 +31,14 @@ namespace WindowsApplication1
         /// </summary>
         private bool TextAreaKeyEventHandler(char key)
         {
+            // 列表打开时输入的字符交给列表，只有冒号结束属性名列表
             if (codeCompletionWindow != null && !codeCompletionWindow.IsDisposed)
             {
-                return false;
+                if (key != ':')
+                {
+                    return false;
+                }
+                codeCompletionWindow.Close();
             }
             ICompletionDataProvider provider = null;
             char prevChar;

@@ -94,6 +94,12 @@ namespace ICSharpCode.TextEditor.Gui.CompletionWindow
                     break;
                 case Keys.Enter:
                 case Keys.Tab:
+                    if (SelectedItem == null)
+                    {
+                        // Nothing chosen: the key goes to the text.
+                        Close();
+                        return;
+                    }
                     Insert(e.KeyCode == Keys.Tab ? '\t' : '\n');
                     break;
                 case Keys.Escape:
