@@ -32,7 +32,6 @@ namespace Tests
             MainForm main = Ui.Main();
 
             main.OpenFile(opened);
-            Application.DoEvents();
             childForm_cssEditor editor = MainForm.GetActiveEditor();
             Assert.Equal("a{color:red}", editor.syntaxRichTextBox1.Text);
             Assert.Equal(opened + " - Visual CSS 1.3", main.Text);

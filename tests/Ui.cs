@@ -28,7 +28,6 @@ namespace Tests
         public static childForm_cssEditor Editor(string text, int caret = 0)
         {
             Main().NewFile();
-            Application.DoEvents();
             childForm_cssEditor editor = MainForm.GetActiveEditor();
             editor.syntaxRichTextBox1.Text = text;
             Area(editor).Caret.Offset = caret;

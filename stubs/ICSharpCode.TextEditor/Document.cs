@@ -15,12 +15,6 @@ namespace ICSharpCode.TextEditor.Document
 
     public class DocumentEventArgs : EventArgs
     {
-        public DocumentEventArgs(IDocument document)
-        {
-            Document = document;
-        }
-
-        public IDocument Document { get; }
     }
 
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
@@ -81,7 +75,7 @@ namespace ICSharpCode.TextEditor.Document
             {
                 lineStarts.Add(i + 1);
             }
-            DocumentChanged?.Invoke(this, new DocumentEventArgs(this));
+            DocumentChanged?.Invoke(this, new DocumentEventArgs());
         }
 
         public LineSegment GetLineSegment(int lineNumber)
