@@ -58,7 +58,7 @@ namespace ICSharpCode.TextEditor
         /// <summary>Mono's own undo breaks lines on redo and throws after the text is set; edits are kept here.</summary>
         readonly Stack<Edit> undoStack = new Stack<Edit>(), redoStack = new Stack<Edit>();
         Point mousePoint;
-        bool colouring, restoring;
+        bool colouring, restoring, settingText;
 
         class Edit
         {
@@ -113,13 +113,19 @@ namespace ICSharpCode.TextEditor
             {
                 suffix++;
             }
-            if (!restoring)
+            if (settingText)
+            {
+                undoStack.Clear();
+                redoStack.Clear();
+            }
+            else if (!restoring)
             {
                 undoStack.Push(new Edit { Offset = prefix, Removed = old.Substring(prefix, old.Length - prefix - suffix), Inserted = text.Substring(prefix, text.Length - prefix - suffix) });
                 redoStack.Clear();
             }
             document.Update(text);
-            Colour(document.OffsetToPosition(prefix).Y, document.OffsetToPosition(text.Length - suffix).Y);
+            // Setting the whole text leaves every line without its colours.
+            Colour(settingText ? 0 : document.OffsetToPosition(prefix).Y, settingText ? document.TotalNumberOfLines - 1 : document.OffsetToPosition(text.Length - suffix).Y);
             base.OnTextChanged(e);
             // Mono moves the caret before it tells of the new text.
             Caret.OnPositionChanged();
@@ -131,10 +137,9 @@ namespace ICSharpCode.TextEditor
             get { return base.Text; }
             set
             {
+                settingText = true;
                 base.Text = value;
-                undoStack.Clear();
-                redoStack.Clear();
-                Colour(0, document.TotalNumberOfLines - 1);
+                settingText = false;
             }
         }
 
